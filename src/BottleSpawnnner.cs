@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BottleSpawnnner : MonoBehaviour
+{
+    public string TagToCompare;
+}
