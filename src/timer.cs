@@ -56,6 +56,7 @@ public class timer : MonoBehaviour
 
         if (current == "00:00")
         {
+            enabled = false;
             if (GameManager.Instance.DifficultyNumber == 3)
             {
 

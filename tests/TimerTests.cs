@@ -44,5 +44,6 @@ public class TimerTests
         Assert.False(manager.GameOverCanvas.activeSelf);
         Engine.Frame(0.5f);
         Assert.True(manager.GameOverCanvas.activeSelf);
+        Engine.Frame(0.5f);
     }
 }
