@@ -46,7 +46,7 @@ public class timer : MonoBehaviour
         displaySeconds = roundedTimer % 60;
         displayMinutes = roundedTimer / 60;
 
-        // After expiry timeLeft keeps falling; at -1.2 the rounded value is -1 and -1 % 60 is -1,
+        // The last frame can take timeLeft below zero; at -1.2 the rounded value is -1 and -1 % 60 is -1,
         // so clamping holds the seconds at 00.
         if (displaySeconds <= 0.0f)
             displaySeconds = 0.0f;
