@@ -14,7 +14,7 @@ public class timer : MonoBehaviour
     private float displaySeconds;
     private float displayMinutes;
     public float timeLeft = 120f;
-    private string OBjectToDestroy;
+    private string ObjectToDestroy;
     private int SoundPlay;
     // Start is called before the first frame update
     void Start()
@@ -36,7 +36,7 @@ public class timer : MonoBehaviour
     void Update()
     {
         // The tag is re-read every frame so that Gameover targets the spawner's current tag.
-        OBjectToDestroy = GameManager.Instance.BottleSpawnner.GetComponent<BottleSpawnnner>().TagToCompare;
+        ObjectToDestroy = GameManager.Instance.BottleSpawnner.GetComponent<BottleSpawnnner>().TagToCompare;
         TimerText.enabled = true;
         timeLeft -= Time.deltaTime;
 
@@ -61,7 +61,7 @@ public class timer : MonoBehaviour
             {
 
                 GameObject.FindGameObjectWithTag(GameManager.Instance.BottleSpawnner.GetComponent<BottleSpawnnner>().TagToCompare).transform.GetChild(0).gameObject.SetActive(true);
-                StartCoroutine(DiffuclyNumber3Wait());
+                StartCoroutine(DifficultyNumber3Wait());
             }
             else
             {
@@ -88,18 +88,18 @@ public class timer : MonoBehaviour
         GameManager.Instance.G_TotalScoreText.text = "Total Score " + PlayerPrefs.GetInt("PlayerTotalScore");
         GameManager.Instance.G_HighScoreText.text = "High Score " + PlayerPrefs.GetInt("HighScore");
         GameManager.Instance.BottleSpawnner.SetActive(false);
-        if (GameObject.FindGameObjectWithTag(OBjectToDestroy))
+        if (GameObject.FindGameObjectWithTag(ObjectToDestroy))
         {
             // At difficulties 0 and 1 the tagged object is removed; otherwise its parent is
             // destroyed.
             if (GameManager.Instance.DifficultyNumber == 0 || GameManager.Instance.DifficultyNumber == 1)
             {
-                Destroy(GameObject.FindGameObjectWithTag(OBjectToDestroy));
+                Destroy(GameObject.FindGameObjectWithTag(ObjectToDestroy));
 
             }
             else
             {
-                Destroy(GameObject.FindGameObjectWithTag(OBjectToDestroy).gameObject.transform.parent.gameObject);
+                Destroy(GameObject.FindGameObjectWithTag(ObjectToDestroy).gameObject.transform.parent.gameObject);
             }
         }
         SoundPlay = 0;
@@ -107,7 +107,7 @@ public class timer : MonoBehaviour
     }
 
 
-    IEnumerator DiffuclyNumber3Wait()
+    IEnumerator DifficultyNumber3Wait()
     {
 
         if (GameManager.Instance.DifficultyNumber == 3 && SoundPlay == 0)
