@@ -99,7 +99,7 @@ public class timer : MonoBehaviour
             }
             else
             {
-                Destroy(GameObject.FindGameObjectWithTag(ObjectToDestroy).gameObject.transform.parent.gameObject);
+                Destroy(GameObject.FindGameObjectWithTag(ObjectToDestroy).transform.parent.gameObject);
             }
         }
         SoundPlay = 0;

@@ -34,8 +34,6 @@ public class GameObject : Object
         Engine.objects.Add(this);
     }
 
-    public GameObject gameObject => this;
-
     public void SetActive(bool value) => activeSelf = value;
 
     public T AddComponent<T>() where T : MonoBehaviour, new()
