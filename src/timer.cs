@@ -1,4 +1,3 @@
-using Google.ProtocolBuffers;
 using System.Collections;
 using System.Collections.Generic;
 using System.Timers;

@@ -1,4 +1,0 @@
-// Stand-in for Google.ProtocolBuffers, imported by timer.cs and unused.
-namespace Google.ProtocolBuffers
-{
-}
